@@ -482,6 +482,7 @@ namespace Entradas.Proton
             this.gridViewFiscal.OptionsView.ShowFooter = true;
             this.gridViewFiscal.OptionsView.ShowHorizontalLines = DevExpress.Utils.DefaultBoolean.True;
             this.gridViewFiscal.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gridViewFiscal_CustomDrawCell);
+            this.gridViewFiscal.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gridViewFiscal_FocusedRowChanged);
             // 
             // repositoryItemPictureEdit2
             // 

@@ -140,6 +140,7 @@ namespace Entradas.Proton
             this.btnExcel.Size = new System.Drawing.Size(591, 35);
             this.btnExcel.TabIndex = 6;
             this.btnExcel.Text = "Exportar .csv";
+            this.btnExcel.Click += new System.EventHandler(this.btnExcel_Click);
             // 
             // simpleButtonImprimir
             // 
@@ -158,6 +159,7 @@ namespace Entradas.Proton
             this.simpleButtonImprimir.Size = new System.Drawing.Size(591, 35);
             this.simpleButtonImprimir.TabIndex = 4;
             this.simpleButtonImprimir.Text = "Imprimir";
+            this.simpleButtonImprimir.Click += new System.EventHandler(this.simpleButtonImprimir_Click);
             // 
             // groupControl1
             // 

@@ -243,5 +243,84 @@ namespace Entradas.Proton
                     splashScreenManager1.CloseWaitForm();
             }
         }
+
+        private void btnExcel_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // RowCount counts the rows the view shows after filtering, so an empty grid blocks
+                // the export.
+                if (gridViewFisico.RowCount > 0)
+                {
+                    SaveFileDialog saveFileDialog = new SaveFileDialog();
+                    if (saveFileDialog.ShowDialog() == DialogResult.OK)
+                    {
+                        string caminho = saveFileDialog.FileName + ".csv";
+                        gridControlFisico.ExportToCsv(caminho);
+                        System.Diagnostics.Process.Start(caminho);
+                    }
+                }
+                else
+                {
+                    XtraMessageBox.Show("Não existem dados para exportar", "Aviso", MessageBoxButtons.OK);
+                    return;
+                }
+            }
+            catch (Exception ex)
+            {
+                this.Cursor = Cursors.Default;
+                if (splashScreenManager1.IsSplashFormVisible)
+                    splashScreenManager1.CloseWaitForm();
+
+                XtraMessageBox.AllowHtmlText = true;
+                XtraMessageBox.Show(ex.Message, "Erro", MessageBoxButtons.OK);
+            }
+            finally
+            {
+                this.Cursor = Cursors.Default;
+                if (splashScreenManager1.IsSplashFormVisible)
+                    splashScreenManager1.CloseWaitForm();
+            }
+        }
+
+        private void simpleButtonImprimir_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // The title is asked for before the wait form opens, so the input box is not
+                // hidden behind it.
+                string titulo = XtraInputBox.Show("Digite um título para o relatório", "Título", "");
+                splashScreenManager1.ShowWaitForm();
+
+                PrintingSystem ps = new PrintingSystem();
+                PrintableComponentLink link = new PrintableComponentLink(ps);
+                link.Component = gridControlFisico;
+                link.Landscape = true;
+                link.PaperKind = PaperKind.A4;
+                link.EnablePageDialog = true;
+                link.Margins.Left = 40;
+                link.Margins.Right = 40;
+                link.Margins.Top = 80;
+                link.Margins.Bottom = 40;
+                link.PageHeaderFooter = new PageHeaderFooter(new PageHeaderArea(new string[] { "", titulo, "" }, new System.Drawing.Font("Tahoma", 10, System.Drawing.FontStyle.Bold), BrickAlignment.Center), new PageFooterArea(new string[] { "[Date Printed] [Time Printed]", "", "TI Empresa Exemplo - [Page #]de [Pages #]" }, this.Font, BrickAlignment.Center));
+
+                link.ShowPreview();
+            }
+            catch (Exception ex)
+            {
+                this.Cursor = Cursors.Default;
+                if (splashScreenManager1.IsSplashFormVisible)
+                    splashScreenManager1.CloseWaitForm();
+
+                XtraMessageBox.AllowHtmlText = true;
+                XtraMessageBox.Show(ex.Message, "Erro", MessageBoxButtons.OK);
+            }
+            finally
+            {
+                this.Cursor = Cursors.Default;
+                if (splashScreenManager1.IsSplashFormVisible)
+                    splashScreenManager1.CloseWaitForm();
+            }
+        }
     }
 }

@@ -394,7 +394,7 @@ namespace DevExpress.XtraEditors
             ComboBox combo = Combo;
             combo.SelectionChangeCommitted += (s, e) => { if (combo.SelectedIndex >= 0) EditValue = shown[combo.SelectedIndex][Properties.ValueMember]; };
             combo.TextUpdate += (s, e) => FilterList(combo.Text);
-            combo.Enter += (s, e) => { if (value == null) { updating = true; combo.Text = string.Empty; updating = false; } };
+            combo.Enter += (s, e) => { if (value == null) { updating = true; combo.Text = string.Empty; combo.ForeColor = SystemColors.WindowText; updating = false; } };
             combo.Leave += (s, e) => CommitTypedText();
         }
 

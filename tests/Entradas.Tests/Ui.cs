@@ -57,6 +57,12 @@ namespace Entradas.Tests
         }
 
         public static void Clica(object dono, string botao) { Campo<Button>(dono, botao).PerformClick(); }
+
+        /// <summary>The column's values in the rows shown, in their order.</summary>
+        public static object[] Valores(DevExpress.XtraGrid.Views.Grid.GridView grid, string campo)
+        {
+            return Enumerable.Range(0, grid.RowCount).Select(h => grid.GetRowCellValue(h, campo)).ToArray();
+        }
     }
 
     /// <summary>Answers each modal dialog as it opens: message boxes are read and closed, the title box gets

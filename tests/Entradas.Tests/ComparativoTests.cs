@@ -1,3 +1,4 @@
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -19,6 +20,10 @@ namespace Entradas.Tests
                 using (Respostas respostas = new Respostas())
                 using (Ui.Abre(tela))
                 {
+                    // Load fills the units, without unit 6, and the suppliers.
+                    Assert.Equal(new object[] { 1m, 2m }, ((DataTable)Ui.Campo<LookUpEdit>(tela, "lookUpEditUnidade").Properties.DataSource).AsEnumerable().Select(r => r["TUND_UNIDADE_PK"]));
+                    Assert.Equal(new object[] { 10m, 20m }, ((DataTable)Ui.Campo<LookUpEdit>(tela, "lookUpEditFornecedor").Properties.DataSource).AsEnumerable().Select(r => r["TFOR_FORNECEDOR_PK"]));
+
                     GridView grid = Ui.Campo<GridView>(tela, "gridViewComparativo");
                     Ui.Campo<LookUpEdit>(tela, "lookUpEditUnidade").Text = "Loja Centro";
 

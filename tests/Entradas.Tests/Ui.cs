@@ -58,6 +58,21 @@ namespace Entradas.Tests
 
         public static void Clica(object dono, string botao) { Campo<Button>(dono, botao).PerformClick(); }
 
+        /// <summary>Lists the screen's rows of unit 1 (or the external orders) for the first days of December.</summary>
+        public static void Busca(DevExpress.XtraEditors.XtraUserControl tela)
+        {
+            if (tela is Entradas.Proton.ucComparativo)
+            {
+                Ui.Campo<DevExpress.XtraEditors.LookUpEdit>(tela, "lookUpEditUnidade").Text = "Loja Centro";
+                Ui.Clica(tela, "simpleButtonOk");
+                return;
+            }
+            if (tela is Entradas.Proton.ucListagemNotas) Ui.Campo<DevExpress.XtraEditors.LookUpEdit>(tela, "lookUpEditUnidade").Text = "Loja Centro";
+            Ui.Campo<DevExpress.XtraEditors.DateEdit>(tela, "dteData1").EditValue = new DateTime(2026, 12, 1);
+            Ui.Campo<DevExpress.XtraEditors.DateEdit>(tela, "dteData2").EditValue = new DateTime(2026, 12, 5);
+            Ui.Clica(tela, "simpleButtonAtualizar");
+        }
+
         /// <summary>The column's values in the rows shown, in their order.</summary>
         public static object[] Valores(DevExpress.XtraGrid.Views.Grid.GridView grid, string campo)
         {

@@ -372,11 +372,11 @@ namespace DevExpress.XtraEditors
 
         protected override void ShowPopup()
         {
-            MonthCalendar calendar = new MonthCalendar { MaxSelectionCount = 1 };
-            if (value is DateTime d) calendar.SetDate(d);
+            DevExpress.XtraScheduler.DateNavigator calendar = new DevExpress.XtraScheduler.DateNavigator { Size = new Size(250, 190), Font = SystemFonts.DefaultFont };
+            if (value is DateTime d) calendar.DateTime = d;
             ToolStripDropDown drop = new ToolStripDropDown();
             drop.Items.Add(new ToolStripControlHost(calendar));
-            calendar.DateSelected += (s, e) => { EditValue = e.Start; drop.Close(); };
+            calendar.SelectionDone += (s, e) => { EditValue = calendar.SelectionStart; drop.Close(); };
             drop.Show(this, new Point(0, Height));
         }
     }
@@ -638,23 +638,124 @@ namespace DevExpress.XtraScheduler
         public AppearanceObject DayCellSpecial { get; } = new AppearanceObject();
     }
 
-    /// <summary>A month calendar where a range of days of any length is selected; SelectionEnd is the day after the last one.</summary>
-    public class DateNavigator : MonthCalendar, ISupportInitialize
+    /// <summary>A month of days drawn as a grid, where a range of any length is selected by dragging over
+    /// the days (or Shift and the arrow keys); SelectionEnd is the day after the last one selected.</summary>
+    public class DateNavigator : Control, ISupportInitialize
     {
-        public DateNavigator() { MaxSelectionCount = 3660; }
+        private const int HeaderHeight = 26, NamesHeight = 20;
+        private DateTime month = DateTime.Today.AddDays(1 - DateTime.Today.Day), anchor = DateTime.Today, start = DateTime.Today, end = DateTime.Today;
+        private bool dragging;
+
+        public DateNavigator()
+        {
+            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.Selectable, true);
+            BackColor = SystemColors.Window;
+        }
+
+        internal event EventHandler SelectionDone;
 
         public CalendarAppearance CalendarAppearance { get; } = new CalendarAppearance();
         public RepositoryItemButtonEdit CalendarTimeProperties { get; } = new RepositoryItemButtonEdit();
-        public new DayOfWeek FirstDayOfWeek { get { return (DayOfWeek)(((int)base.FirstDayOfWeek + 1) % 7); } set { base.FirstDayOfWeek = (Day)(((int)value + 6) % 7); } }
+        public DayOfWeek FirstDayOfWeek { get; set; } = DayOfWeek.Sunday;
+        public bool ShowWeekNumbers { get; set; }
         public DefaultBoolean HighlightTodayCell { get; set; }
         public CalendarSelectionBehavior SelectionBehavior { get; set; }
 
-        public DateTime DateTime { get { return base.SelectionStart; } set { SetDate(value.Date); } }
+        /// <summary>The first day selected; setting it selects that one day and shows its month.</summary>
+        public DateTime DateTime { get { return start; } set { anchor = value.Date; SetRange(anchor, anchor); } }
         public object EditValue { get { return DateTime; } set { if (value is DateTime d) DateTime = d; } }
-        public new DateTime SelectionStart => base.SelectionStart.Date;
-        public new DateTime SelectionEnd => base.SelectionEnd.Date.AddDays(1);
+        public DateTime SelectionStart => start;
+        public DateTime SelectionEnd => end.AddDays(1);
 
         public void BeginInit() { }
         public void EndInit() { }
+
+        private void SetRange(DateTime a, DateTime b)
+        {
+            start = a < b ? a : b;
+            end = a < b ? b : a;
+            DateTime shown = (a == anchor ? b : a);
+            if (shown < FirstShown || shown > FirstShown.AddDays(41)) month = shown.AddDays(1 - shown.Day);
+            Invalidate();
+        }
+
+        private DateTime FirstShown => month.AddDays(-(((int)month.DayOfWeek - (int)FirstDayOfWeek + 7) % 7));
+        private Size Cell => new Size(Math.Max(1, ClientSize.Width / 7), Math.Max(1, (ClientSize.Height - HeaderHeight - NamesHeight) / 6));
+        private Rectangle CellBounds(int index) { return new Rectangle(index % 7 * Cell.Width, HeaderHeight + NamesHeight + index / 7 * Cell.Height, Cell.Width, Cell.Height); }
+
+        private DateTime? DayAt(Point p)
+        {
+            if (p.Y < HeaderHeight + NamesHeight) return null;
+            int index = Math.Min(6, p.X / Cell.Width) + 7 * Math.Min(5, (p.Y - HeaderHeight - NamesHeight) / Cell.Height);
+            return FirstShown.AddDays(index);
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            Graphics g = e.Graphics;
+            DateTimeFormatInfo format = CultureInfo.CurrentCulture.DateTimeFormat;
+            g.FillRectangle(SystemBrushes.ActiveCaption, 0, 0, ClientSize.Width, HeaderHeight);
+            TextFormatFlags center = TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix;
+            TextRenderer.DrawText(g, month.ToString("MMMM yyyy"), Font, new Rectangle(0, 0, ClientSize.Width, HeaderHeight), SystemColors.ActiveCaptionText, center);
+            TextRenderer.DrawText(g, "◀", Font, new Rectangle(0, 0, HeaderHeight, HeaderHeight), SystemColors.ActiveCaptionText, center);
+            TextRenderer.DrawText(g, "▶", Font, new Rectangle(ClientSize.Width - HeaderHeight, 0, HeaderHeight, HeaderHeight), SystemColors.ActiveCaptionText, center);
+            for (int i = 0; i < 7; i++)
+                TextRenderer.DrawText(g, format.AbbreviatedDayNames[((int)FirstDayOfWeek + i) % 7], Font, new Rectangle(i * Cell.Width, HeaderHeight, Cell.Width, NamesHeight), SystemColors.GrayText, center);
+            for (int i = 0; i < 42; i++)
+            {
+                DateTime day = FirstShown.AddDays(i);
+                Rectangle r = CellBounds(i);
+                bool selected = day >= start && day <= end;
+                if (selected) g.FillRectangle(SystemBrushes.Highlight, r);
+                if (day == DateTime.Today && HighlightTodayCell != DefaultBoolean.False) g.DrawRectangle(Pens.Red, r.X + 1, r.Y + 1, r.Width - 3, r.Height - 3);
+                Color color = selected ? SystemColors.HighlightText : day.Month == month.Month ? ForeColor : SystemColors.GrayText;
+                TextRenderer.DrawText(g, day.Day.ToString(), Font, r, color, center);
+            }
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            Focus();
+            if (e.Y < HeaderHeight)
+            {
+                if (e.X < HeaderHeight) month = month.AddMonths(-1);
+                else if (e.X > ClientSize.Width - HeaderHeight) month = month.AddMonths(1);
+                Invalidate();
+                return;
+            }
+            DateTime? day = DayAt(e.Location);
+            if (day == null) return;
+            if ((ModifierKeys & Keys.Shift) == 0) anchor = day.Value;
+            dragging = true;
+            SetRange(anchor, day.Value);
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            DateTime? day = DayAt(e.Location);
+            if (dragging && day != null) SetRange(anchor, day.Value);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            if (dragging) { dragging = false; SelectionDone?.Invoke(this, EventArgs.Empty); }
+        }
+
+        protected override bool IsInputKey(Keys keyData) { return (keyData & Keys.KeyCode) >= Keys.Left && (keyData & Keys.KeyCode) <= Keys.Down || base.IsInputKey(keyData); }
+
+        /// <summary>The arrows move the selected day; with Shift they stretch the selection from the first one.</summary>
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            int step = e.KeyCode == Keys.Left ? -1 : e.KeyCode == Keys.Right ? 1 : e.KeyCode == Keys.Up ? -7 : e.KeyCode == Keys.Down ? 7 : 0;
+            if (e.KeyCode == Keys.Return) SelectionDone?.Invoke(this, EventArgs.Empty);
+            if (step == 0) return;
+            DateTime moving = (start == anchor ? end : start).AddDays(step);
+            if (!e.Shift) anchor = moving;
+            SetRange(anchor, moving);
+        }
     }
 }

@@ -78,7 +78,11 @@ namespace Entradas.Tests
         public static void Escolhe(Form form, DateTime primeiro, DateTime ultimo)
         {
             Assert.IsType<frmPeriodo>(form);
-            Ui.Campo<MonthCalendar>(form, "dateNavigatorData").SelectionRange = new SelectionRange(primeiro, ultimo);
+            // The first day is picked, then Shift+Right stretches the selection to the last one.
+            DevExpress.XtraScheduler.DateNavigator calendario = Ui.Campo<DevExpress.XtraScheduler.DateNavigator>(form, "dateNavigatorData");
+            calendario.DateTime = primeiro;
+            for (DateTime dia = primeiro; dia < ultimo; dia = dia.AddDays(1))
+                Ui.Tecla(calendario, Keys.Right | Keys.Shift);
             Ui.Clica(form, "simpleButtonOk");
         }
     }

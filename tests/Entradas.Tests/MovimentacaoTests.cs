@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -35,8 +34,7 @@ namespace Entradas.Tests
             Ui.Campo<LookUpEdit>(tela, "lookUpEditFornecedor").Text = "Alfa Distribuidora Ltda";
             TextEdit numero = Ui.Campo<TextEdit>(tela, "textEditNota");
             numero.Text = nota;
-            Control caixa = numero.Controls.OfType<TextBox>().Single();
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(caixa, new object[] { new KeyEventArgs(Keys.Return) });
+            Ui.Tecla(numero.Controls.OfType<TextBox>().Single(), Keys.Return);
         }
 
         [Fact]

@@ -58,6 +58,12 @@ namespace Entradas.Tests
 
         public static void Clica(object dono, string botao) { Campo<Button>(dono, botao).PerformClick(); }
 
+        /// <summary>A key pressed in the control, as the keyboard delivers it.</summary>
+        public static void Tecla(Control controle, Keys tecla)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(controle, new object[] { new KeyEventArgs(tecla) });
+        }
+
         /// <summary>Lists the screen's rows of unit 1 (or the external orders) for the first days of December.</summary>
         public static void Busca(DevExpress.XtraEditors.XtraUserControl tela)
         {

@@ -14,25 +14,22 @@ namespace Entradas.Tests
         [Fact]
         public void ListaAsNotasDigitadasNoPeriodoComDatasComoOsEditoresAsDao()
         {
-            Banco.Carrega();
-            Ui.Run(() =>
+            Ui.Tela<ucListagemNotas>((tela, respostas) =>
             {
                 CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
-                ucListagemNotas tela = new ucListagemNotas();
-                using (Respostas respostas = new Respostas())
-                using (Ui.Abre(tela))
+                GridView grid = Ui.Campo<GridView>(tela, "gridViewFisico");
+                DateEdit data1 = Ui.Campo<DateEdit>(tela, "dteData1"), data2 = Ui.Campo<DateEdit>(tela, "dteData2");
+
+                // No unit binds an empty string, which is NULL: no rows.
+                data1.EditValue = new DateTime(2026, 12, 1);
+                data2.EditValue = new DateTime(2026, 12, 31);
+                Ui.Clica(tela, "simpleButtonAtualizar");
+                Assert.Equal(0, grid.RowCount);
+
+                Ui.Campo<LookUpEdit>(tela, "lookUpEditUnidade").Text = "Loja Centro";
+                // Day first or month first, the dates typed select the 1st to the 5th of December.
+                try
                 {
-                    GridView grid = Ui.Campo<GridView>(tela, "gridViewFisico");
-                    DateEdit data1 = Ui.Campo<DateEdit>(tela, "dteData1"), data2 = Ui.Campo<DateEdit>(tela, "dteData2");
-
-                    // No unit binds an empty string, which is NULL: no rows.
-                    data1.EditValue = new DateTime(2026, 12, 1);
-                    data2.EditValue = new DateTime(2026, 12, 31);
-                    Ui.Clica(tela, "simpleButtonAtualizar");
-                    Assert.Equal(0, grid.RowCount);
-
-                    Ui.Campo<LookUpEdit>(tela, "lookUpEditUnidade").Text = "Loja Centro";
-                    // Day first or month first, the dates typed select the 1st to the 5th of December.
                     foreach (string nome in new[] { "pt-BR", "en-US" })
                     {
                         Thread.CurrentThread.CurrentCulture = new CultureInfo(nome);
@@ -41,33 +38,30 @@ namespace Entradas.Tests
                         Ui.Clica(tela, "simpleButtonAtualizar");
                         Assert.Equal(new object[] { 7001m, 7002m }, Ui.Valores(grid, "NOTA"));
                     }
-                    Assert.Equal(new[] { "Ctrl", "Nota", "Fornecedor", "Cliente", "Classf.", "Nat.Mov.", "Situação", "Pedido Origem", "Num.Nota Origem", "Ctrl.Nota Origem", "Data Digitação" },
-                        System.Linq.Enumerable.Select(grid.Columns, c => c.ToString()));
-                    Assert.Equal("10 - Alfa Distribuidora Ltda", grid.GetRowCellValue(0, "FORNECEDOR"));
-                    Assert.Equal("Qntd = 2", grid.Columns["CONTROLE"].SummaryText);
-                    Assert.Empty(respostas.Mensagens);
                 }
-                Thread.CurrentThread.CurrentCulture = cultura;
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = cultura;
+                }
+                Assert.Equal(new[] { "Ctrl", "Nota", "Fornecedor", "Cliente", "Classf.", "Nat.Mov.", "Situação", "Pedido Origem", "Num.Nota Origem", "Ctrl.Nota Origem", "Data Digitação" },
+                    System.Linq.Enumerable.Select(grid.Columns, c => c.ToString()));
+                Assert.Equal("10 - Alfa Distribuidora Ltda", grid.GetRowCellValue(0, "FORNECEDOR"));
+                Assert.Equal("Qntd = 2", grid.Columns["CONTROLE"].SummaryText);
+                Assert.Empty(respostas.Mensagens);
             });
         }
 
         [Fact]
         public void BotaoPeriodoLevaOIntervaloEscolhidoAsDatasEAtualiza()
         {
-            Banco.Carrega();
-            Ui.Run(() =>
+            Ui.Tela<ucListagemNotas>((tela, respostas) =>
             {
-                ucListagemNotas tela = new ucListagemNotas();
-                using (Respostas respostas = new Respostas())
-                using (Ui.Abre(tela))
-                {
-                    Ui.Campo<LookUpEdit>(tela, "lookUpEditUnidade").Text = "Loja Centro";
-                    respostas.Outro = f => Periodo.Escolhe(f, new DateTime(2026, 12, 2), new DateTime(2026, 12, 10));
-                    Ui.Clica(tela, "btnData");
-                    Assert.Equal(new DateTime(2026, 12, 2).ToShortDateString(), Ui.Campo<DateEdit>(tela, "dteData1").Text);
-                    Assert.Equal(new DateTime(2026, 12, 10).ToShortDateString(), Ui.Campo<DateEdit>(tela, "dteData2").Text);
-                    Assert.Equal(new object[] { 7002m, 7003m }, Ui.Valores(Ui.Campo<GridView>(tela, "gridViewFisico"), "NOTA"));
-                }
+                Ui.Campo<LookUpEdit>(tela, "lookUpEditUnidade").Text = "Loja Centro";
+                respostas.Outro = f => Periodo.Escolhe(f, new DateTime(2026, 12, 2), new DateTime(2026, 12, 10));
+                Ui.Clica(tela, "btnData");
+                Assert.Equal(new DateTime(2026, 12, 2).ToShortDateString(), Ui.Campo<DateEdit>(tela, "dteData1").Text);
+                Assert.Equal(new DateTime(2026, 12, 10).ToShortDateString(), Ui.Campo<DateEdit>(tela, "dteData2").Text);
+                Assert.Equal(new object[] { 7002m, 7003m }, Ui.Valores(Ui.Campo<GridView>(tela, "gridViewFisico"), "NOTA"));
             });
         }
     }

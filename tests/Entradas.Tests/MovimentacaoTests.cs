@@ -40,124 +40,101 @@ namespace Entradas.Tests
         [Fact]
         public void PorPeriodoListaFisicoEFiscalDoPeriodoLadoALado()
         {
-            Banco.Carrega();
-            Ui.Run(() =>
+            Ui.Tela<ucMovimentacao2>((tela, respostas) =>
             {
-                ucMovimentacao2 tela = new ucMovimentacao2();
-                using (Respostas respostas = new Respostas())
-                using (Ui.Abre(tela))
-                {
-                    PorPeriodo(tela);
-                    GridView fisico = Ui.Campo<GridView>(tela, "gridViewFisico"), fiscal = Ui.Campo<GridView>(tela, "gridViewFiscal");
-                    Assert.Equal(new object[] { 1m, 1m, 1m, 1m, 3m }, Ui.Valores(fisico, "TENT_CHAVE_FK_PK"));
-                    Assert.Equal(new object[] { 2m, 2m, 2m, 2m, 4m }, Ui.Valores(fiscal, "TENT_CHAVE_FK_PK"));
-                    Assert.Equal(new[] { "Ctrl", "Nota", "Cod Merc", "Descrição", "Qntd", "Pço compra", "Cod Forn", "Razão Social", "Data", "Valor Nota", "Usuário", "Status" }, fisico.Columns.Select(c => c.ToString()));
-                    Assert.Equal("Qntd = 5", fisico.Columns["TENT_CHAVE_FK_PK"].SummaryText);
-                    Assert.Equal("Total = 24", fisico.Columns["TENT_QTDE_ENTRADA2"].SummaryText);
-                    Assert.Equal("Total = 27", fiscal.Columns["TENT_QTDE_ENTRADA1"].SummaryText);
-                    Assert.Equal(300m.ToString("c2"), fiscal.GetRowCellDisplayText(0, fiscal.Columns["TENT_VALOR_NOTA"]));
+                PorPeriodo(tela);
+                GridView fisico = Ui.Campo<GridView>(tela, "gridViewFisico"), fiscal = Ui.Campo<GridView>(tela, "gridViewFiscal");
+                Assert.Equal(new object[] { 1m, 1m, 1m, 1m, 3m }, Ui.Valores(fisico, "TENT_CHAVE_FK_PK"));
+                Assert.Equal(new object[] { 2m, 2m, 2m, 2m, 4m }, Ui.Valores(fiscal, "TENT_CHAVE_FK_PK"));
+                Assert.Equal(new[] { "Ctrl", "Nota", "Cod Merc", "Descrição", "Qntd", "Pço compra", "Cod Forn", "Razão Social", "Data", "Valor Nota", "Usuário", "Status" }, fisico.Columns.Select(c => c.ToString()));
+                Assert.Equal("Qntd = 5", fisico.Columns["TENT_CHAVE_FK_PK"].SummaryText);
+                Assert.Equal("Total = 24", fisico.Columns["TENT_QTDE_ENTRADA2"].SummaryText);
+                Assert.Equal("Total = 27", fiscal.Columns["TENT_QTDE_ENTRADA1"].SummaryText);
+                Assert.Equal(300m.ToString("c2"), fiscal.GetRowCellDisplayText(0, fiscal.Columns["TENT_VALOR_NOTA"]));
 
-                    // Only the statuses ticked take part: Liberada alone leaves note 5002.
-                    Ui.Campo<CheckEdit>(tela, "chkDigitada").Checked = false;
-                    Ui.Clica(tela, "simpleButtonAtualizar");
-                    Assert.Equal(new object[] { 5002m }, Ui.Valores(fisico, "TENT_NUMERO_NOTA_UK"));
-                    Assert.Empty(respostas.Mensagens);
+                // Only the statuses ticked take part: Liberada alone leaves note 5002.
+                Ui.Campo<CheckEdit>(tela, "chkDigitada").Checked = false;
+                Ui.Clica(tela, "simpleButtonAtualizar");
+                Assert.Equal(new object[] { 5002m }, Ui.Valores(fisico, "TENT_NUMERO_NOTA_UK"));
+                Assert.Empty(respostas.Mensagens);
 
-                    Ui.Campo<CheckEdit>(tela, "chkLiberada").Checked = false;
-                    Ui.Clica(tela, "simpleButtonAtualizar");
-                    Ui.Campo<LookUpEdit>(tela, "lookUpEditUnidade").EditValue = null;
-                    Ui.Clica(tela, "simpleButtonAtualizar");
-                    Assert.Equal(new[] { "Selecione ao menos um status de nota", "Informe a unidade" }, respostas.Mensagens);
-                }
+                Ui.Campo<CheckEdit>(tela, "chkLiberada").Checked = false;
+                Ui.Clica(tela, "simpleButtonAtualizar");
+                Ui.Campo<LookUpEdit>(tela, "lookUpEditUnidade").EditValue = null;
+                Ui.Clica(tela, "simpleButtonAtualizar");
+                Assert.Equal(new[] { "Selecione ao menos um status de nota", "Informe a unidade" }, respostas.Mensagens);
             });
         }
 
         [Fact]
         public void BotaoPeriodoLevaOIntervaloEscolhidoAsDatasEAtualiza()
         {
-            Banco.Carrega();
-            Ui.Run(() =>
+            Ui.Tela<ucMovimentacao2>((tela, respostas) =>
             {
-                ucMovimentacao2 tela = new ucMovimentacao2();
-                using (Respostas respostas = new Respostas())
-                using (Ui.Abre(tela))
-                {
-                    PorPeriodo(tela);
-                    respostas.Outro = f => Periodo.Escolhe(f, new DateTime(2026, 12, 3), new DateTime(2026, 12, 31));
-                    Ui.Clica(tela, "btnData");
-                    Assert.Equal(new DateTime(2026, 12, 31).ToShortDateString(), Ui.Campo<DateEdit>(tela, "dteData2").Text);
-                    Assert.Equal(new object[] { 5002m }, Ui.Valores(Ui.Campo<GridView>(tela, "gridViewFisico"), "TENT_NUMERO_NOTA_UK"));
-                }
+                PorPeriodo(tela);
+                respostas.Outro = f => Periodo.Escolhe(f, new DateTime(2026, 12, 3), new DateTime(2026, 12, 31));
+                Ui.Clica(tela, "btnData");
+                Assert.Equal(new DateTime(2026, 12, 31).ToShortDateString(), Ui.Campo<DateEdit>(tela, "dteData2").Text);
+                Assert.Equal(new object[] { 5002m }, Ui.Valores(Ui.Campo<GridView>(tela, "gridViewFisico"), "TENT_NUMERO_NOTA_UK"));
             });
         }
 
         [Fact]
         public void PorNotaListaANotaDosDoisLadosEPintaDeSalmaoOItemDeUmLadoSo()
         {
-            Banco.Carrega();
-            Ui.Run(() =>
+            Ui.Tela<ucMovimentacao2>((tela, respostas) =>
             {
-                ucMovimentacao2 tela = new ucMovimentacao2();
-                using (Respostas respostas = new Respostas())
-                using (Ui.Abre(tela))
-                {
-                    GridView fisico = Ui.Campo<GridView>(tela, "gridViewFisico"), fiscal = Ui.Campo<GridView>(tela, "gridViewFiscal");
-                    Dictionary<string, Color> fundo = new Dictionary<string, Color>();
-                    foreach (GridView grid in new[] { fisico, fiscal })
-                        grid.CustomDrawCell += (s, e) => { if (e.Column.FieldName == "TMER_NOME") fundo[grid.GetRowCellValue(e.RowHandle, "TMER_NOME").ToString()] = e.Appearance.BackColor; };
+                GridView fisico = Ui.Campo<GridView>(tela, "gridViewFisico"), fiscal = Ui.Campo<GridView>(tela, "gridViewFiscal");
+                Dictionary<string, Color> fundo = new Dictionary<string, Color>();
+                foreach (GridView grid in new[] { fisico, fiscal })
+                    grid.CustomDrawCell += (s, e) => { if (e.Column.FieldName == "TMER_NOME") fundo[grid.GetRowCellValue(e.RowHandle, "TMER_NOME").ToString()] = e.Appearance.BackColor; };
 
-                    PorNota(tela, "5001");
-                    Assert.Equal(new object[] { 100m, 101m, 102m, 103m }, Ui.Valores(fisico, "TENT_CODIGO_PRI_FK_PK"));
-                    Assert.Equal(new object[] { 100m, 101m, 103m, 104m }, Ui.Valores(fiscal, "TENT_CODIGO_PRI_FK_PK"));
-                    Assert.Equal(new object[] { "Arroz 5kg", "Feijão 1kg", "Açúcar 1kg", "Café 500g" }, Ui.Valores(fisico, "TMER_NOME"));
+                PorNota(tela, "5001");
+                Assert.Equal(new object[] { 100m, 101m, 102m, 103m }, Ui.Valores(fisico, "TENT_CODIGO_PRI_FK_PK"));
+                Assert.Equal(new object[] { 100m, 101m, 103m, 104m }, Ui.Valores(fiscal, "TENT_CODIGO_PRI_FK_PK"));
+                Assert.Equal(new object[] { "Arroz 5kg", "Feijão 1kg", "Açúcar 1kg", "Café 500g" }, Ui.Valores(fisico, "TMER_NOME"));
 
-                    Ui.Campo<GridControl>(tela, "gridControlFisico").Refresh();
-                    Ui.Campo<GridControl>(tela, "gridControlFiscal").Refresh();
-                    Assert.Equal(Color.Salmon, fundo["Açúcar 1kg"]);
-                    Assert.Equal(Color.Salmon, fundo["Óleo 900ml"]);
-                    Assert.NotEqual(Color.Salmon, fundo["Arroz 5kg"]);
-                    Assert.Empty(respostas.Mensagens);
+                Ui.Campo<GridControl>(tela, "gridControlFisico").Refresh();
+                Ui.Campo<GridControl>(tela, "gridControlFiscal").Refresh();
+                Assert.Equal(Color.Salmon, fundo["Açúcar 1kg"]);
+                Assert.Equal(Color.Salmon, fundo["Óleo 900ml"]);
+                Assert.NotEqual(Color.Salmon, fundo["Arroz 5kg"]);
+                Assert.Empty(respostas.Mensagens);
 
-                    Ui.Campo<TextEdit>(tela, "textEditNota").Text = string.Empty;
-                    Ui.Clica(tela, "simpleButtonAtualizar");
-                    Ui.Campo<LookUpEdit>(tela, "lookUpEditFornecedor").EditValue = null;
-                    Ui.Clica(tela, "simpleButtonAtualizar");
-                    Assert.Equal(new[] { "Preencha o numero da nota", "Preencha o Fornecedor" }, respostas.Mensagens);
-                }
+                Ui.Campo<TextEdit>(tela, "textEditNota").Text = string.Empty;
+                Ui.Clica(tela, "simpleButtonAtualizar");
+                Ui.Campo<LookUpEdit>(tela, "lookUpEditFornecedor").EditValue = null;
+                Ui.Clica(tela, "simpleButtonAtualizar");
+                Assert.Equal(new[] { "Preencha o numero da nota", "Preencha o Fornecedor" }, respostas.Mensagens);
             });
         }
 
         [Fact]
         public void NotaDoFisicoLevaAMarcaDaDiferencaComOFiscal()
         {
-            Banco.Carrega();
-            Ui.Run(() =>
+            Ui.Tela<ucMovimentacao2>((tela, respostas) =>
             {
-                ucMovimentacao2 tela = new ucMovimentacao2();
-                using (Ui.Abre(tela))
-                {
-                    // The marks' art is a blank placeholder: each is given a colour of its own to be seen.
-                    SvgImageCollection imagens = Ui.Campo<SvgImageCollection>(tela, "svgImageCollection1");
-                    Dictionary<string, Color> cores = new Dictionary<string, Color> { ["highimportance"] = Color.Red, ["warning"] = Color.Orange, ["about"] = Color.Blue };
-                    foreach (var cor in cores)
-                        using (Graphics g = Graphics.FromImage(imagens.GetImage(cor.Key))) g.Clear(cor.Value);
+                // The marks' art is a blank placeholder: each is given a colour of its own to be seen.
+                SvgImageCollection imagens = Ui.Campo<SvgImageCollection>(tela, "svgImageCollection1");
+                Dictionary<string, Color> cores = new Dictionary<string, Color> { ["highimportance"] = Color.Red, ["warning"] = Color.Orange, ["about"] = Color.Blue };
+                foreach (var cor in cores)
+                    using (Graphics g = Graphics.FromImage(imagens.GetImage(cor.Key))) g.Clear(cor.Value);
 
-                    PorNota(tela, "5001");
-                    GridControl controle = Ui.Campo<GridControl>(tela, "gridControlFisico");
-                    GridView fisico = Ui.Campo<GridView>(tela, "gridViewFisico");
-                    Dictionary<int, Point> celulaNota = new Dictionary<int, Point>();
-                    fisico.CustomDrawCell += (s, e) => { if (e.Column.ToString() == "Nota") celulaNota[e.RowHandle] = e.Bounds.Location; };
-                    fisico.FocusedRowHandle = GridControl.InvalidRowHandle;
-                    using (Bitmap tela2 = new Bitmap(controle.Width, controle.Height))
-                    {
-                        controle.DrawToBitmap(tela2, new Rectangle(Point.Empty, controle.Size));
-                        Func<int, Color> marca = h => tela2.GetPixel(celulaNota[h].X + 4, celulaNota[h].Y + 4);
-                        // Arroz: physical 10 < fiscal 12; Feijão: price 7.00 < 7.50; Café: physical 2 > fiscal 1; Açúcar: only physical.
-                        Assert.Equal(Color.Red.ToArgb(), marca(0).ToArgb());
-                        Assert.Equal(Color.Orange.ToArgb(), marca(1).ToArgb());
-                        Assert.Equal(Color.Salmon.ToArgb(), marca(2).ToArgb());
-                        Assert.Equal(Color.Blue.ToArgb(), marca(3).ToArgb());
-                    }
+                PorNota(tela, "5001");
+                GridControl controle = Ui.Campo<GridControl>(tela, "gridControlFisico");
+                GridView fisico = Ui.Campo<GridView>(tela, "gridViewFisico");
+                Dictionary<int, Point> celulaNota = new Dictionary<int, Point>();
+                fisico.CustomDrawCell += (s, e) => { if (e.Column.ToString() == "Nota") celulaNota[e.RowHandle] = e.Bounds.Location; };
+                fisico.FocusedRowHandle = GridControl.InvalidRowHandle;
+                using (Bitmap tela2 = new Bitmap(controle.Width, controle.Height))
+                {
+                    controle.DrawToBitmap(tela2, new Rectangle(Point.Empty, controle.Size));
+                    Func<int, Color> marca = h => tela2.GetPixel(celulaNota[h].X + 4, celulaNota[h].Y + 4);
+                    // Arroz: physical 10 < fiscal 12; Feijão: price 7.00 < 7.50; Café: physical 2 > fiscal 1; Açúcar: only physical.
+                    Assert.Equal(Color.Red.ToArgb(), marca(0).ToArgb());
+                    Assert.Equal(Color.Orange.ToArgb(), marca(1).ToArgb());
+                    Assert.Equal(Color.Salmon.ToArgb(), marca(2).ToArgb());
+                    Assert.Equal(Color.Blue.ToArgb(), marca(3).ToArgb());
                 }
             });
         }
@@ -165,56 +142,46 @@ namespace Entradas.Tests
         [Fact]
         public void FocarUmaLinhaOuGrupoAchaANotaNasDuasGrades()
         {
-            Banco.Carrega();
-            Ui.Run(() =>
+            Ui.Tela<ucMovimentacao2>((tela, respostas) =>
             {
-                ucMovimentacao2 tela = new ucMovimentacao2();
-                using (Ui.Abre(tela))
-                {
-                    PorPeriodo(tela);
-                    GridView fisico = Ui.Campo<GridView>(tela, "gridViewFisico"), fiscal = Ui.Campo<GridView>(tela, "gridViewFiscal");
-                    fiscal.FocusedRowHandle = 4;
-                    Assert.Equal("5002", fiscal.FindFilterText);
-                    Assert.Equal("5002", fisico.FindFilterText);
-                    fisico.FocusedRowHandle = 1;
-                    Assert.Equal("5001", fiscal.FindFilterText);
-                    // The find options search: every row stays.
-                    Assert.Equal(5, fisico.RowCount);
+                PorPeriodo(tela);
+                GridView fisico = Ui.Campo<GridView>(tela, "gridViewFisico"), fiscal = Ui.Campo<GridView>(tela, "gridViewFiscal");
+                fiscal.FocusedRowHandle = 4;
+                Assert.Equal("5002", fiscal.FindFilterText);
+                Assert.Equal("5002", fisico.FindFilterText);
+                fisico.FocusedRowHandle = 1;
+                Assert.Equal("5001", fiscal.FindFilterText);
+                // The find options search: every row stays.
+                Assert.Equal(5, fisico.RowCount);
 
-                    Ui.Campo<CheckButton>(tela, "chkbtnAgrupa").Checked = true;
-                    fiscal.FocusedRowHandle = -2;
-                    Assert.Equal("5002", fisico.FindFilterText);
-                }
+                Ui.Campo<CheckButton>(tela, "chkbtnAgrupa").Checked = true;
+                fiscal.FocusedRowHandle = -2;
+                Assert.Equal("5002", fisico.FindFilterText);
             });
         }
 
         [Fact]
         public void AgruparNotasAgrupaAsDuasGradesPorNotaEDesagrupa()
         {
-            Banco.Carrega();
-            Ui.Run(() =>
+            Ui.Tela<ucMovimentacao2>((tela, respostas) =>
             {
-                ucMovimentacao2 tela = new ucMovimentacao2();
-                using (Ui.Abre(tela))
+                PorPeriodo(tela);
+                GridView fisico = Ui.Campo<GridView>(tela, "gridViewFisico"), fiscal = Ui.Campo<GridView>(tela, "gridViewFiscal");
+                CheckButton agrupa = Ui.Campo<CheckButton>(tela, "chkbtnAgrupa");
+
+                agrupa.Checked = true;
+                Assert.Equal("Desagrupar Notas", agrupa.Text);
+                foreach (GridView grid in new[] { fisico, fiscal })
                 {
-                    PorPeriodo(tela);
-                    GridView fisico = Ui.Campo<GridView>(tela, "gridViewFisico"), fiscal = Ui.Campo<GridView>(tela, "gridViewFiscal");
-                    CheckButton agrupa = Ui.Campo<CheckButton>(tela, "chkbtnAgrupa");
-
-                    agrupa.Checked = true;
-                    Assert.Equal("Desagrupar Notas", agrupa.Text);
-                    foreach (GridView grid in new[] { fisico, fiscal })
-                    {
-                        Assert.True(grid.IsGroupRow(-1) && grid.IsGroupRow(-2) && !grid.IsGroupRow(-3));
-                        Assert.Equal("Nota: 5001 (4 mercadoria(s))", grid.GetGroupRowDisplayText(-1));
-                        Assert.Equal("Nota: 5002 (1 mercadoria(s))", grid.GetGroupRowDisplayText(-2));
-                    }
-                    Assert.Equal(5002m, fiscal.GetGroupRowValue(-2, fiscal.Columns["TENT_NUMERO_NOTA_UK"]));
-
-                    agrupa.Checked = false;
-                    Assert.Equal("Agrupar Notas", agrupa.Text);
-                    Assert.False(fisico.IsGroupRow(-1) || fiscal.IsGroupRow(-1));
+                    Assert.True(grid.IsGroupRow(-1) && grid.IsGroupRow(-2) && !grid.IsGroupRow(-3));
+                    Assert.Equal("Nota: 5001 (4 mercadoria(s))", grid.GetGroupRowDisplayText(-1));
+                    Assert.Equal("Nota: 5002 (1 mercadoria(s))", grid.GetGroupRowDisplayText(-2));
                 }
+                Assert.Equal(5002m, fiscal.GetGroupRowValue(-2, fiscal.Columns["TENT_NUMERO_NOTA_UK"]));
+
+                agrupa.Checked = false;
+                Assert.Equal("Agrupar Notas", agrupa.Text);
+                Assert.False(fisico.IsGroupRow(-1) || fiscal.IsGroupRow(-1));
             });
         }
     }

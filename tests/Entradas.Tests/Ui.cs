@@ -51,6 +51,19 @@ namespace Entradas.Tests
             return main;
         }
 
+        /// <summary>Runs a test on a new screen of that type, shown in the main window, with its dialogs answered.</summary>
+        public static void Tela<T>(Action<T, Respostas> teste) where T : Control, new()
+        {
+            Banco.Carrega();
+            Run(() =>
+            {
+                T tela = new T();
+                using (Respostas respostas = new Respostas())
+                using (Abre(tela))
+                    teste(tela, respostas);
+            });
+        }
+
         public static T Campo<T>(object dono, string nome)
         {
             return (T)dono.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(dono);

@@ -234,6 +234,7 @@ namespace DevExpress.XtraEditors
     {
         private RepositoryItem properties;
         private readonly List<Button> sideButtons = new List<Button>();
+        private int buttonsShown;
         protected readonly Control Editor;
 
         public BaseEdit()
@@ -271,11 +272,13 @@ namespace DevExpress.XtraEditors
         protected virtual Control CreateEditor() { return new TextBox(); }
         protected virtual RepositoryItem CreateProperties() { return new RepositoryItemTextEdit(); }
 
+        /// <summary>Shows a button beside the text for each editor button added.</summary>
         protected virtual void OnPropertiesChanged()
         {
+            if (!(Properties is RepositoryItemButtonEdit be) || be.Buttons.Count == buttonsShown) return;
+            buttonsShown = be.Buttons.Count;
             foreach (Button b in sideButtons) { Controls.Remove(b); b.Dispose(); }
             sideButtons.Clear();
-            if (!(Properties is RepositoryItemButtonEdit be)) return;
             foreach (EditorButton eb in be.Buttons.Where(b => b.Visible && (b.Kind != ButtonPredefines.Combo || HasComboButton)))
             {
                 string text = eb.Kind == ButtonPredefines.Combo ? "▼" : string.IsNullOrEmpty(eb.Caption) ? "X" : eb.Caption;

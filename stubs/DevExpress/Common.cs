@@ -190,7 +190,7 @@ namespace DevExpress.LookAndFeel
 
 namespace DevExpress.Data
 {
-    public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
+    public enum SummaryItemType { Sum, Count, Custom, None }
     public enum CustomSummaryProcess { Start, Calculate, Finalize }
 
     public class CustomSummaryEventArgs : EventArgs
@@ -216,7 +216,7 @@ namespace DevExpress.Data
 
 namespace DevExpress.Data.Filtering
 {
-    public enum FilterCondition { Default, Contains, StartsWith, Equals }
+    public enum FilterCondition { Contains, Equals }
 }
 
 namespace DevExpress.Data.Mask

@@ -17,7 +17,7 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum ButtonPredefines { Glyph, Combo, Delete, Clear, Ellipsis }
+    public enum ButtonPredefines { Combo, Delete, Clear }
     public enum SearchMode { OnlyInPopup, AutoComplete, AutoFilter, AutoSuggest }
     public enum CalendarSelectionBehavior { Simple, OutlookStyle }
 

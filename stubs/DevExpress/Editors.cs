@@ -35,14 +35,12 @@ namespace DevExpress.XtraEditors.Controls
             Caption = caption;
             Enabled = enabled;
             Visible = visible;
-            ToolTip = toolTip;
         }
 
         public ButtonPredefines Kind { get; }
         public string Caption { get; } = string.Empty;
         public bool Enabled { get; } = true;
         public bool Visible { get; } = true;
-        public string ToolTip { get; }
     }
 
     public class EditorButtonCollection : Collection<EditorButton>

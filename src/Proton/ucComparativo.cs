@@ -101,7 +101,7 @@ namespace Entradas.Proton
                 }
                 // Added after Fill so the computed difference becomes the last column and takes no
                 // part in the query.
-                dtb.Columns.Add("fg", typeof(int));
+                dtb.Columns.Add("fg", typeof(decimal));
 
                 for (int i = 0; i <= dtb.Rows.Count - 1; i++)
                 {
@@ -110,17 +110,16 @@ namespace Entradas.Proton
                         decimal Estq_Fisico;
                         decimal Estq_Fiscal;
                         decimal Estq_Dif;
-                        // Stock columns come back as text and go through int.Parse, so a value
-                        // with a fraction or a null throws; the empty catch below then leaves "fg"
-                        // as DBNull for that row and moves on.
-                        Estq_Fisico = int.Parse(dtb.Rows[i]["TMER_ESTOQUE_TOTAL"].ToString());
-                        Estq_Fiscal = int.Parse(dtb.Rows[i]["TMER_ESTOQUE_ATUAL"].ToString());
+                        // Stock columns go through their text and decimal.Parse, so a fraction is
+                        // kept; a null throws, and the empty catch below then leaves "fg" as DBNull
+                        // for that row and moves on.
+                        Estq_Fisico = decimal.Parse(dtb.Rows[i]["TMER_ESTOQUE_TOTAL"].ToString());
+                        Estq_Fiscal = decimal.Parse(dtb.Rows[i]["TMER_ESTOQUE_ATUAL"].ToString());
                         // Difference is fiscal minus physical: fiscal 12, physical 9 gives 3. With
                         // the filter checked every row satisfies ATUAL > TOTAL, so each parsed row
                         // is positive.
                         Estq_Dif = Estq_Fiscal - Estq_Fisico;
-                        // "fg" is an int column, so SetField converts the decimal difference to
-                        // int when it is stored.
+                        // "fg" is a decimal column, so the difference is stored as it is.
                         dtb.Rows[i].SetField("fg", Estq_Dif);
 
 #pragma warning disable CA1031 // Do not catch general exception types
@@ -319,13 +318,12 @@ namespace Entradas.Proton
                 // blocks the export.
                 if (gridViewComparativo.RowCount > 0)
                 {
-                    SaveFileDialog saveDialog = new SaveFileDialog();
+                    using SaveFileDialog saveDialog = new SaveFileDialog();
 
                     if (saveDialog.ShowDialog() == DialogResult.OK)
                     {
-                        // ".csv" is always appended, so a name typed with that extension ends up
-                        // with it twice.
-                        string exportFilePath = saveDialog.FileName + ".csv";
+                        // ".csv" is appended unless the name already ends with it.
+                        string exportFilePath = saveDialog.FileName.EndsWith(".csv", StringComparison.OrdinalIgnoreCase) ? saveDialog.FileName : saveDialog.FileName + ".csv";
                         gridControlComparativo.ExportToCsv(exportFilePath);
 
                         // Opens the file with whatever program the system associates with .csv.

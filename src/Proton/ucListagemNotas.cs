@@ -77,11 +77,11 @@ namespace Entradas.Proton
                     // order they were added. With no unit chosen, an empty string is bound and the
                     // query still runs.
                     oraAdapterFisico.SelectCommand.Parameters.Add(new OracleParameter("unidade", lookUpEditUnidade.EditValue?.ToString() ?? string.Empty));
-                    // Both dates are bound as the editors' display text rather than as DateTime
-                    // values, so the database converts the string; BETWEEN includes both ends of
+                    // Both dates are bound as DateTime values, the first at the start of its day and
+                    // the last at its final second, so BETWEEN includes every hour of both ends of
                     // the range.
-                    oraAdapterFisico.SelectCommand.Parameters.Add(new OracleParameter("data1", dteData1.Text));
-                    oraAdapterFisico.SelectCommand.Parameters.Add(new OracleParameter("data2", dteData2.Text));
+                    oraAdapterFisico.SelectCommand.Parameters.Add(new OracleParameter("data1", dteData1.DateTime.Date));
+                    oraAdapterFisico.SelectCommand.Parameters.Add(new OracleParameter("data2", dteData2.DateTime.Date.AddDays(1).AddSeconds(-1)));
                     oraAdapterFisico.Fill(dt);
                     gridControlFisico.DataSource = dt;
                 }
@@ -174,13 +174,12 @@ namespace Entradas.Proton
                 // filter that hides every row also blocks the export.
                 if (gridViewFisico.RowCount > 0)
                 {
-                    SaveFileDialog saveFileDialog = new SaveFileDialog();
+                    using SaveFileDialog saveFileDialog = new SaveFileDialog();
                     if (saveFileDialog.ShowDialog() == DialogResult.OK)
                     {
-                        // The extension is always appended, so a name typed with ".csv" ends in
-                        // ".csv.csv". The file is then opened with the program associated with its
-                        // extension.
-                        string caminho = saveFileDialog.FileName + ".csv";
+                        // The extension is appended unless the name already ends in ".csv". The file
+                        // is then opened with the program associated with its extension.
+                        string caminho = saveFileDialog.FileName.EndsWith(".csv", StringComparison.OrdinalIgnoreCase) ? saveFileDialog.FileName : saveFileDialog.FileName + ".csv";
                         gridControlFisico.ExportToCsv(caminho);
                         Process.Start(caminho);
                     }
@@ -252,7 +251,7 @@ namespace Entradas.Proton
 
         private void btnData_Click(object sender, EventArgs e)
         {
-            frmPeriodo periodo = new frmPeriodo();
+            using frmPeriodo periodo = new frmPeriodo();
             periodo.ShowDialog();
 
             // Both ends must be set before the editors change, so a half-filled period never

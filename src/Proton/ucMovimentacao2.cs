@@ -146,11 +146,10 @@ namespace Entradas.Proton
                     adapter.SelectCommand.Parameters.Add("statusD", OracleDbType.Varchar2).Value = statusNotaD;
                     adapter.SelectCommand.Parameters.Add("statusL", OracleDbType.Varchar2).Value = statusNotaL;
                     adapter.SelectCommand.Parameters.Add("statusF", OracleDbType.Varchar2).Value = statusNotaF;
-                    // Dates are bound as the editor's display text, so Oracle converts them with
-                    // the session date format; the editor's display format and the session format
-                    // have to agree or the BETWEEN fails or filters wrongly.
-                    adapter.SelectCommand.Parameters.Add("data1", OracleDbType.Varchar2).Value = dteData1.Text;
-                    adapter.SelectCommand.Parameters.Add("data2", OracleDbType.Varchar2).Value = dteData2.Text;
+                    // Dates are bound as dates, from the start of the first day to the last second
+                    // of the last, so the session date format plays no part and no hour is left out.
+                    adapter.SelectCommand.Parameters.Add("data1", OracleDbType.Date).Value = dteData1.DateTime.Date;
+                    adapter.SelectCommand.Parameters.Add("data2", OracleDbType.Date).Value = dteData2.DateTime.Date.AddDays(1).AddSeconds(-1);
                     adapter.Fill(dt);
                     gridControlFisico.DataSource = dt;
                 }
@@ -287,8 +286,8 @@ namespace Entradas.Proton
                     adapter.SelectCommand.Parameters.Add("statusD", OracleDbType.Varchar2).Value = statusNotaD;
                     adapter.SelectCommand.Parameters.Add("statusL", OracleDbType.Varchar2).Value = statusNotaL;
                     adapter.SelectCommand.Parameters.Add("statusF", OracleDbType.Varchar2).Value = statusNotaF;
-                    adapter.SelectCommand.Parameters.Add("data1", OracleDbType.Varchar2).Value = dteData1.Text;
-                    adapter.SelectCommand.Parameters.Add("data2", OracleDbType.Varchar2).Value = dteData2.Text;
+                    adapter.SelectCommand.Parameters.Add("data1", OracleDbType.Date).Value = dteData1.DateTime.Date;
+                    adapter.SelectCommand.Parameters.Add("data2", OracleDbType.Date).Value = dteData2.DateTime.Date.AddDays(1).AddSeconds(-1);
                     adapter.Fill(dt);
                     gridControlFiscal.DataSource = dt;
                 }
@@ -395,7 +394,7 @@ namespace Entradas.Proton
 
         private void buttonEditPeriodo_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            var periodo = new frmPeriodo();
+            using var periodo = new frmPeriodo();
             periodo.ShowDialog();
 
             if (periodo.periodoInicial != null && periodo.periodoFinal != null)
@@ -404,9 +403,9 @@ namespace Entradas.Proton
                 dteData2.Text = periodo.periodoFinal;
                 atualizaFisico();
                 atualizaFiscal();
-                // A handler is added each time a period is chosen and never removed, so after
-                // several choices it runs several times per summary; it only takes effect for
-                // summaries set to Custom.
+                // The handler is removed before it is added, so however many periods are chosen it
+                // runs once per summary; it only takes effect for summaries set to Custom.
+                gridViewFisico.CustomSummaryCalculate -= new CustomSummaryEventHandler(detailsView_CustomSummaryCalculate);
                 gridViewFisico.CustomSummaryCalculate += new CustomSummaryEventHandler(detailsView_CustomSummaryCalculate);
             }
         }
@@ -621,7 +620,7 @@ namespace Entradas.Proton
 
         private void btnData_Click(object sender, EventArgs e)
         {
-            var periodo = new frmPeriodo();
+            using var periodo = new frmPeriodo();
             periodo.ShowDialog();
 
             if (periodo.periodoInicial != null && periodo.periodoFinal != null)

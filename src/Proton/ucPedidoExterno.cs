@@ -185,10 +185,10 @@ namespace Entradas.Proton
                     // Oracle binds by position unless BindByName is set. Named binding lets
                     // "cliente" be added only for the query that contains :cliente.
                     data.SelectCommand.BindByName = true;
-                    // The editors' display text is sent, not a DateTime. The database converts
-                    // these strings to dates using the session's date format.
-                    data.SelectCommand.Parameters.Add("data1", dteData1.Text);
-                    data.SelectCommand.Parameters.Add("data2", dteData2.Text);
+                    // The dates are sent as DateTime values, from the start of the first day to the
+                    // last second of the last, so orders of any hour on either end are included.
+                    data.SelectCommand.Parameters.Add("data1", dteData1.DateTime.Date);
+                    data.SelectCommand.Parameters.Add("data2", dteData2.DateTime.Date.AddDays(1).AddSeconds(-1));
                     // This test must agree with the one that chose the query. A :cliente
                     // placeholder with no parameter fails, and so does a parameter with no
                     // placeholder.
@@ -252,10 +252,10 @@ namespace Entradas.Proton
                 // the export.
                 if (gridViewFisico.RowCount > 0)
                 {
-                    SaveFileDialog saveFileDialog = new SaveFileDialog();
+                    using SaveFileDialog saveFileDialog = new SaveFileDialog();
                     if (saveFileDialog.ShowDialog() == DialogResult.OK)
                     {
-                        string caminho = saveFileDialog.FileName + ".csv";
+                        string caminho = saveFileDialog.FileName.EndsWith(".csv", StringComparison.OrdinalIgnoreCase) ? saveFileDialog.FileName : saveFileDialog.FileName + ".csv";
                         gridControlFisico.ExportToCsv(caminho);
                         System.Diagnostics.Process.Start(caminho);
                     }

@@ -365,6 +365,9 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        /// <summary>The date, DateTime.MinValue when there is none.</summary>
+        public DateTime DateTime => value is DateTime d ? d : DateTime.MinValue;
+
         public override string Text
         {
             get { return value is DateTime d ? d.ToShortDateString() : string.Empty; }

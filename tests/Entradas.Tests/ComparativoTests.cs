@@ -30,13 +30,13 @@ namespace Entradas.Tests
                 Assert.Equal(18.50m.ToString("c2"), grid.GetRowCellDisplayText(0, grid.Columns["TMER_CUSTO_ULTIMO_REAL_COMPRA"]));
                 Assert.Equal(19.00m.ToString("c2"), grid.GetRowCellDisplayText(0, grid.Columns["TMER_CUSTO_ULTIMO"]));
                 Assert.Equal("Qntd = 2", grid.Columns["TMER_CODIGO_PRI_FK_PK"].SummaryText);
-                Assert.Equal(new object[] { 3, 4 }, Ui.Valores(grid, "fg"));
+                Assert.Equal(new object[] { 3m, 4.5m }, Ui.Valores(grid, "fg"));
 
                 // Without the filter every stock row of the unit is listed, a negative difference too.
                 Ui.Campo<CheckEdit>(tela, "checkEditFiltro").Checked = false;
                 Ui.Clica(tela, "simpleButtonOk");
                 Assert.Equal("Qntd = 4", grid.Columns["TMER_CODIGO_PRI_FK_PK"].SummaryText);
-                Assert.Equal(new object[] { 3, 0, 4, -8 }, Ui.Valores(grid, "fg"));
+                Assert.Equal(new object[] { 3m, 0m, 4.5m, -8m }, Ui.Valores(grid, "fg"));
 
                 // A supplier narrows the list to its goods.
                 Ui.Campo<LookUpEdit>(tela, "lookUpEditFornecedor").Text = "Beta Alimentos SA";

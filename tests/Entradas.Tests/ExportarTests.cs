@@ -33,7 +33,7 @@ namespace Entradas.Tests
                     (new ucListagemNotas(), "gridViewFisico", "Ctrl,Nota,Fornecedor,Cliente,Classf.,Nat.Mov.,Situação,Pedido Origem,Num.Nota Origem,Ctrl.Nota Origem,Data Digitação",
                         "1,7001,10 - Alfa Distribuidora Ltda,,E,COMPRA,A,,,," + new DateTime(2026, 12, 1).ToShortDateString()),
                     (new ucPedidoExterno(), "gridViewFisico", "Ctrl,Data,Mês,UND,Forncedor,Cód,Mercadoria,Valor,Qntd,Valor Total,Cliente,Cidade Cli",
-                        "9002," + new DateTime(2026, 12, 4).ToShortDateString() + ",December ,1 - Loja Centro,20 - Beta Alimentos SA,102,Açúcar 1kg," + 4.99m.ToString("c2") + ",3," + 14.97m.ToString("c2") + ",501 - Pão Quente,Curitiba"),
+                        "9002," + new DateTime(2026, 12, 5).ToShortDateString() + ",December ,1 - Loja Centro,20 - Beta Alimentos SA,102,Açúcar 1kg," + 4.99m.ToString("c2") + ",3," + 14.97m.ToString("c2") + ",501 - Pão Quente,Curitiba"),
                 };
                 foreach (var caso in casos)
                 {

@@ -27,7 +27,8 @@ namespace Entradas.Tests
                 Assert.Equal(0, grid.RowCount);
 
                 Ui.Campo<LookUpEdit>(tela, "lookUpEditUnidade").Text = "Loja Centro";
-                // Day first or month first, the dates typed select the 1st to the 5th of December.
+                // Day first or month first, the dates typed select the 1st to the 5th of December,
+                // and 7002, typed at 15:30 on the 5th, is in.
                 try
                 {
                     foreach (string nome in new[] { "pt-BR", "en-US" })

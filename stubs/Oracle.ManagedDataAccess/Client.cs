@@ -1,12 +1,10 @@
 // Stand-in for Oracle.ManagedDataAccess.Client: the connection, command, parameters and data adapter
 // as the screens call them, handing every query on to PostgreSQL through Npgsql. ":name" binds by
-// name; values go untyped so the server converts their text as Oracle would (dates in the current
-// culture's day and month order); an empty string is NULL, as in Oracle; result column names come
-// back in capitals, as Oracle gives them.
+// name; text values go untyped so the server converts them as Oracle would; an empty string is NULL,
+// as in Oracle; result column names come back in capitals, as Oracle gives them.
 using System;
 using System.Collections.ObjectModel;
 using System.Data;
-using System.Globalization;
 using System.Linq;
 using Npgsql;
 using NpgsqlTypes;
@@ -21,15 +19,7 @@ namespace Oracle.ManagedDataAccess.Client
 
         internal NpgsqlConnection Connection { get; }
 
-        /// <summary>Opens the connection and sets the session's date order from the current culture.</summary>
-        public void Open()
-        {
-            Connection.Open();
-            string pattern = CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern.TrimStart();
-            string order = pattern.StartsWith("d", StringComparison.OrdinalIgnoreCase) ? "DMY" : pattern.StartsWith("y", StringComparison.OrdinalIgnoreCase) ? "YMD" : "MDY";
-            using (NpgsqlCommand cmd = new NpgsqlCommand("SET DateStyle TO 'ISO, " + order + "'", Connection))
-                cmd.ExecuteNonQuery();
-        }
+        public void Open() { Connection.Open(); }
 
         public void Close() { Connection.Close(); }
         public void Dispose() { Connection.Dispose(); }
